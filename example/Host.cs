@@ -1,4 +1,4 @@
-// The start: does BepInEx's and the game's part. Args: lunar coins, AutoBuyShop, DeductLunarCoin.
+// Example host: does BepInEx's and the game's part. Args: lunar coins, AutoBuyShop, DeductLunarCoin.
 #:project ../src
 using RoR2;
 using Plugin = AutoBuyShop.AutoBuyShop;
